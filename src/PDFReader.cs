@@ -1,4 +1,5 @@
 using AcroRce = Acrobat;
+using System;
 using System.Drawing;
 
 namespace PSE
@@ -34,9 +35,50 @@ namespace PSE
             NoFile = 2
         }
 
+        /// <summary>
+        /// Opens the file through Acrobat, sets PageCount, and draws page (1 based) into a
+        /// width x height image, the page fitted inside it.
+        /// </summary>
+        private static Image ReadAcrobatPage(string fileName, int page, int width, int height, out PDFThumbnailResult result)
+        {
+            AcroRce.AcroPDDoc doc = new AcroRce.AcroPDDoc();
+            if (!doc.Open(fileName))
+            {
+                result = PDFThumbnailResult.NoFile;
+                return null;
+            }
+            try
+            {
+                PageCount = doc.GetNumPages();
+                if (page < 1 || page > PageCount)
+                {
+                    result = PDFThumbnailResult.inValidPage;
+                    return null;
+                }
+                AcroRce.AcroPDPage pdPage = doc.AcquirePage(page - 1);
+                AcroRce.AcroPoint size = pdPage.GetSize();
+                short zoom = (short)(100 * Math.Min((double)width / size.x, (double)height / size.y));
+                Bitmap bmp = new Bitmap(width, height);
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    IntPtr hdc = g.GetHdc();
+                    pdPage.DrawEx(IntPtr.Zero, hdc, null, 0, 0, zoom);
+                    g.ReleaseHdc(hdc);
+                }
+                result = PDFThumbnailResult.IsValid;
+                return bmp;
+            }
+            finally
+            {
+                doc.Close();
+            }
+        }
+
         public static Image FirstPage()
         {
             PDFThumbnailResult MyValue;
+            CurPage = 1;
             return ReadAcrobatPage(CurFileName, 1, ThumbWidth, ThumbHeight, out MyValue);
         }
         public static Image PrevPage()
