@@ -82,12 +82,15 @@ namespace PSE.Tests
             frmPDFAddGroup frm = new frmPDFAddGroup(null);
             frm.Show();
             string name = "G" + System.Guid.NewGuid().ToString("N");
+            int before = Ui.Db.tblGroups.Count();
 
-            Ui.Answer(() => Ui.Link(frm, "lnkNewGroup"), group =>
+            Assert.Equal(new[] { "Enter group name" }, Ui.Answer(() => Ui.Link(frm, "lnkNewGroup"), group =>
             {
+                Ui.Click(group, "btnSave");
                 Ui.Get<TextBox>(group, "txtName").Text = name;
                 Ui.Click(group, "btnSave");
-            });
+            }));
+            Assert.Equal(before + 1, Ui.Db.tblGroups.Count());
             Assert.Contains(name, Ui.Get<ComboBox>(frm, "cmbGroup").Items.Cast<tblGroup>().Select(g => g.Name));
         }
     }
