@@ -13,18 +13,19 @@ namespace Acrobat
     public class AcroPDDoc
     {
         private string fileName;
+        private string info;
 
+        /// <summary>False when the file is missing or is no PDF.</summary>
         public bool Open(string fullPath)
         {
-            if (!File.Exists(fullPath) || Poppler.Run("pdfinfo", "\"" + fullPath + "\"") == null)
-                return false;
             fileName = fullPath;
-            return true;
+            info = File.Exists(fullPath) ? Poppler.Run("pdfinfo", "\"" + fullPath + "\"") : null;
+            return info != null;
         }
 
         public int GetNumPages()
         {
-            return int.Parse(Regex.Match(Poppler.Run("pdfinfo", "\"" + fileName + "\""), @"Pages:\s+(\d+)").Groups[1].Value);
+            return int.Parse(Regex.Match(info, @"Pages:\s+(\d+)").Groups[1].Value);
         }
 
         /// <summary>nPage counts from 0.</summary>
@@ -35,7 +36,7 @@ namespace Acrobat
 
         public bool Close()
         {
-            fileName = null;
+            fileName = info = null;
             return true;
         }
     }
