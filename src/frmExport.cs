@@ -319,7 +319,7 @@ namespace PSE
         /// <summary>
         /// Columns are always ID, Name, Address, Info, GroupName in that order. Export_PSET relies
         /// on column 2 (Address) being the PDF path. Grid cells 0 to 4 are read in the same order.
-        /// An empty grid or selection gives a table with no rows.
+        /// An empty grid or selection gives a table with no rows, and an empty cell an empty value.
         /// </summary>
         private DataTable CreateExportTable(DataGridView DG)
         {
@@ -342,11 +342,11 @@ namespace PSE
             else if (rdbSelectionGrid.Checked)
             {
                 for (int i = 0; i < DG.Rows.Count; i++)
-                    dtb.Rows.Add(DG.Rows[i].Cells[0].Value.ToString(), DG.Rows[i].Cells[1].Value.ToString(), DG.Rows[i].Cells[2].Value.ToString(), DG.Rows[i].Cells[3].Value.ToString(), DG.Rows[i].Cells[4].Value.ToString());
+                    dtb.Rows.Add(Convert.ToString(DG.Rows[i].Cells[0].Value), Convert.ToString(DG.Rows[i].Cells[1].Value), Convert.ToString(DG.Rows[i].Cells[2].Value), Convert.ToString(DG.Rows[i].Cells[3].Value), Convert.ToString(DG.Rows[i].Cells[4].Value));
             }
             else if (rdbSelectionSelected.Checked)
                 for (int i = 0; i < DG.SelectedRows.Count; i++)
-                    dtb.Rows.Add(DG.SelectedRows[i].Cells[0].Value.ToString(), DG.SelectedRows[i].Cells[1].Value.ToString(), DG.SelectedRows[i].Cells[2].Value.ToString(), DG.SelectedRows[i].Cells[3].Value.ToString(), DG.SelectedRows[i].Cells[4].Value.ToString());
+                    dtb.Rows.Add(Convert.ToString(DG.SelectedRows[i].Cells[0].Value), Convert.ToString(DG.SelectedRows[i].Cells[1].Value), Convert.ToString(DG.SelectedRows[i].Cells[2].Value), Convert.ToString(DG.SelectedRows[i].Cells[3].Value), Convert.ToString(DG.SelectedRows[i].Cells[4].Value));
             return dtb;
         }
 
@@ -357,11 +357,11 @@ namespace PSE
         /// </summary>
         private void Export_PSET(string FileName, bool FileAttach)
         {
+            DataTable dt = CreateExportTable(_ResDataGrid);
             if (File.Exists(FileName))
                 File.Delete(FileName);
             FileStream fs = new FileStream(FileName, System.IO.FileMode.CreateNew,FileAccess.ReadWrite);
             BinaryWriter wr = new BinaryWriter(fs);
-            DataTable dt = CreateExportTable(_ResDataGrid);
 
             byte[] Buffer = new byte[1];
             string Str = "";

@@ -182,9 +182,9 @@ namespace PSE
             //Insert massage seprated
             string str = "";
             // A template keeps only the property names, each followed by _PSeprator. Values are
-            // not saved.
+            // not saved. An empty name gives an empty entry, which loading drops.
             for (int i = 0; i < dgvGrid.Rows.Count - 1; i++)
-                str += dgvGrid.Rows[i].Cells[0].Value.ToString() + clsStatics._PSeprator;
+                str += (dgvGrid.Rows[i].Cells[0].Value == null ? "" : dgvGrid.Rows[i].Cells[0].Value.ToString()) + clsStatics._PSeprator;
             frmInputBox frm = new frmInputBox("Enter new template name", "New Template Name");
             //Check result dialog
             if (frm.ShowDialog() == DialogResult.No) return;
@@ -209,6 +209,10 @@ namespace PSE
         /// </summary>
         private void lnkLoadProtype_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            //Check not null
+            if (cmbPalette.SelectedItem == null)
+                return;
+
             //Query from databse
             var q = from t in clsStatics._PSEDataContext.tblPreSets
                     where t.ID == ((tblPreSet)cmbPalette.SelectedItem).ID

@@ -48,6 +48,7 @@ namespace PSE.Tests
             frm.Show();
             DataGridView grid = Ui.Get<DataGridView>(frm, "dgvGrid");
             grid.Rows.Add("Title", "A");
+            grid.Rows.Add(null, "no name");
             grid.Rows.Add("Year", "2020");
             string name = "T" + System.Guid.NewGuid().ToString("N");
 
@@ -56,8 +57,13 @@ namespace PSE.Tests
                 Ui.Get<TextBox>(input, "txtInput").Text = name;
                 Ui.Click(input, "btnOK");
             }));
-            grid.Rows.Clear();
             ComboBox cmbPalette = Ui.Get<ComboBox>(frm, "cmbPalette");
+            // With no template chosen, loading leaves the grid as it is.
+            cmbPalette.SelectedIndex = -1;
+            cmbPalette.SelectedIndex = -1;
+            Ui.Link(frm, "lnkLoadProtype");
+            Assert.Equal(4, grid.Rows.Count);
+            grid.Rows.Clear();
             cmbPalette.SelectedItem = cmbPalette.Items.Cast<tblPreSet>().Single(t => t.Name == name);
             Ui.Link(frm, "lnkLoadProtype");
 
