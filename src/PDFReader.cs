@@ -1,4 +1,4 @@
-using AcroRce = Acrobat;
+using Acrobat;
 using System;
 using System.Drawing;
 
@@ -41,7 +41,7 @@ namespace PSE
         /// </summary>
         private static Image ReadAcrobatPage(string fileName, int page, int width, int height, out PDFThumbnailResult result)
         {
-            AcroRce.AcroPDDoc doc = new AcroRce.AcroPDDoc();
+            AcroPDDoc doc = new AcroPDDoc();
             if (!doc.Open(fileName))
             {
                 result = PDFThumbnailResult.NoFile;
@@ -55,8 +55,8 @@ namespace PSE
                     result = PDFThumbnailResult.inValidPage;
                     return null;
                 }
-                AcroRce.AcroPDPage pdPage = doc.AcquirePage(page - 1);
-                AcroRce.AcroPoint size = pdPage.GetSize();
+                AcroPDPage pdPage = doc.AcquirePage(page - 1);
+                AcroPoint size = pdPage.GetSize();
                 short zoom = (short)(100 * Math.Min((double)width / size.x, (double)height / size.y));
                 Bitmap bmp = new Bitmap(width, height);
                 using (Graphics g = Graphics.FromImage(bmp))
