@@ -77,31 +77,31 @@ namespace PSE
 
         public static Image FirstPage()
         {
-            PDFThumbnailResult MyValue;
+            PDFThumbnailResult Result;
             CurPage = 1;
-            return ReadAcrobatPage(CurFileName, 1, ThumbWidth, ThumbHeight, out MyValue);
+            return ReadAcrobatPage(CurFileName, 1, ThumbWidth, ThumbHeight, out Result);
         }
         public static Image PrevPage()
         {
             if (CurPage > 1)
                 CurPage--;
-            PDFThumbnailResult MyValue;
-            return ReadAcrobatPage(CurFileName, CurPage, ThumbWidth, ThumbHeight, out MyValue);
+            PDFThumbnailResult Result;
+            return ReadAcrobatPage(CurFileName, CurPage, ThumbWidth, ThumbHeight, out Result);
         }
         public static Image NextPage()
         {
             // On the last page the index stays put and that page is read again.
             if (CurPage < PageCount)
                 CurPage++;
-            PDFThumbnailResult MyValue;
-            return ReadAcrobatPage(CurFileName, CurPage, ThumbWidth, ThumbHeight, out MyValue);
+            PDFThumbnailResult Result;
+            return ReadAcrobatPage(CurFileName, CurPage, ThumbWidth, ThumbHeight, out Result);
         }
         public static Image LastPage()
         {
             // If PageCount is 0, the setter stores 1, so page 1 is requested.
             CurPage = PageCount;
-            PDFThumbnailResult MyValue;
-            return ReadAcrobatPage(CurFileName, CurPage, ThumbWidth, ThumbHeight, out MyValue);
+            PDFThumbnailResult Result;
+            return ReadAcrobatPage(CurFileName, CurPage, ThumbWidth, ThumbHeight, out Result);
         }
     }
 }
