@@ -24,7 +24,7 @@ namespace PSE
             this.btnRemoveItems = new System.Windows.Forms.Button();
             this.btnInsertFile = new System.Windows.Forms.Button();
             this.btnRemoveCur = new System.Windows.Forms.Button();
-            this.cmbPalette = new System.Windows.Forms.ComboBox();
+            this.cmbTemplate = new System.Windows.Forms.ComboBox();
             this.cmbGroup = new System.Windows.Forms.ComboBox();
             this.label3 = new System.Windows.Forms.Label();
             this.btnInsert = new System.Windows.Forms.Button();
@@ -131,16 +131,16 @@ namespace PSE
             this.btnRemoveCur.UseVisualStyleBackColor = true;
             this.btnRemoveCur.Click += new System.EventHandler(this.btnRemoveCur_Click);
             // 
-            // cmbPalette
+            // cmbTemplate
             // 
-            this.cmbPalette.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbPalette.FormattingEnabled = true;
-            this.cmbPalette.Items.AddRange(new object[] {
+            this.cmbTemplate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbTemplate.FormattingEnabled = true;
+            this.cmbTemplate.Items.AddRange(new object[] {
             "دسته عمومی"});
-            this.cmbPalette.Location = new System.Drawing.Point(12, 231);
-            this.cmbPalette.Name = "cmbPalette";
-            this.cmbPalette.Size = new System.Drawing.Size(344, 21);
-            this.cmbPalette.TabIndex = 1;
+            this.cmbTemplate.Location = new System.Drawing.Point(12, 231);
+            this.cmbTemplate.Name = "cmbTemplate";
+            this.cmbTemplate.Size = new System.Drawing.Size(344, 21);
+            this.cmbTemplate.TabIndex = 1;
             // 
             // cmbGroup
             // 
@@ -201,7 +201,7 @@ namespace PSE
             this.groupBox2.Controls.Add(this.lnkLoadProtype);
             this.groupBox2.Controls.Add(this.lnkSaveProtype);
             this.groupBox2.Controls.Add(this.lnkNewGroup);
-            this.groupBox2.Controls.Add(this.cmbPalette);
+            this.groupBox2.Controls.Add(this.cmbTemplate);
             this.groupBox2.Controls.Add(this.cmbGroup);
             this.groupBox2.Controls.Add(this.label3);
             this.groupBox2.Controls.Add(this.label1);
@@ -268,7 +268,7 @@ namespace PSE
         private System.Windows.Forms.LinkLabel lnkNewGroup;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Button btnRemoveCur;
-        private System.Windows.Forms.ComboBox cmbPalette;
+        private System.Windows.Forms.ComboBox cmbTemplate;
         private System.Windows.Forms.ComboBox cmbGroup;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Button btnInsert;

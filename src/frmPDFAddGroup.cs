@@ -18,9 +18,9 @@ namespace PSE
             cmbGroup.DataSource = from t in clsStatics._PSEDataContext.tblGroups select t;
             cmbGroup.DisplayMember = "Name";
             cmbGroup.ValueMember = "ID";
-            cmbPalette.DataSource = from t in clsStatics._PSEDataContext.tblPreSets select t;
-            cmbPalette.DisplayMember = "Name";
-            cmbPalette.ValueMember = "ID";
+            cmbTemplate.DataSource = from t in clsStatics._PSEDataContext.tblPreSets select t;
+            cmbTemplate.DisplayMember = "Name";
+            cmbTemplate.ValueMember = "ID";
 
             // A null list leaves the file list empty.
             if (sData != null)
@@ -195,9 +195,9 @@ namespace PSE
                 //Show Massage
                 MessageBox.Show("Register successfully");
                 //Refresh content of cmbTemplate
-                cmbPalette.DataSource = from t in clsStatics._PSEDataContext.tblPreSets select t;
-                cmbPalette.DisplayMember = "Name";
-                cmbPalette.ValueMember = "ID";
+                cmbTemplate.DataSource = from t in clsStatics._PSEDataContext.tblPreSets select t;
+                cmbTemplate.DisplayMember = "Name";
+                cmbTemplate.ValueMember = "ID";
             }
             catch 
             {
@@ -210,12 +210,12 @@ namespace PSE
         private void lnkLoadProtype_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             //Check not null
-            if (cmbPalette.SelectedItem == null)
+            if (cmbTemplate.SelectedItem == null)
                 return;
 
             //Query from databse
             var q = from t in clsStatics._PSEDataContext.tblPreSets
-                    where t.ID == ((tblPreSet)cmbPalette.SelectedItem).ID
+                    where t.ID == ((tblPreSet)cmbTemplate.SelectedItem).ID
                     select t;
 
             // Empty entries are dropped, so the trailing separator adds no row. The grid is

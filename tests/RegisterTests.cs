@@ -57,14 +57,14 @@ namespace PSE.Tests
                 Ui.Get<TextBox>(input, "txtInput").Text = name;
                 Ui.Click(input, "btnOK");
             }));
-            ComboBox cmbPalette = Ui.Get<ComboBox>(frm, "cmbPalette");
+            ComboBox cmbTemplate = Ui.Get<ComboBox>(frm, "cmbTemplate");
             // With no template chosen, loading leaves the grid as it is.
-            cmbPalette.SelectedIndex = -1;
-            cmbPalette.SelectedIndex = -1;
+            cmbTemplate.SelectedIndex = -1;
+            cmbTemplate.SelectedIndex = -1;
             Ui.Link(frm, "lnkLoadProtype");
             Assert.Equal(4, grid.Rows.Count);
             grid.Rows.Clear();
-            cmbPalette.SelectedItem = cmbPalette.Items.Cast<tblPreSet>().Single(t => t.Name == name);
+            cmbTemplate.SelectedItem = cmbTemplate.Items.Cast<tblPreSet>().Single(t => t.Name == name);
             Ui.Link(frm, "lnkLoadProtype");
 
             Assert.Equal(new object[] { "Title", "Year", null }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
