@@ -498,7 +498,6 @@ namespace PSE
         {
             DataTable dt = CreateExportTable(_ResDataGrid);
             FileStream fs = null;
-            string[] BackColor = new string[1] { "#00FFFF" };
             try
             {
                 if (File.Exists(FileName))
